@@ -13,10 +13,8 @@ public class admin_UserList : System.Web.UI.Page
     public Pager pager = new Pager();
     protected void Page_Load(object sender, EventArgs e)
     {
-        if (!IsPostBack)
+        if (!IsPostBack || Session["adminId"] == null)
         {
-            // The admin check runs only on first load; postbacks such as row deletes are not
-            // rechecked here.
             if (Session["adminId"] != null)
             {
                 BindData();
