@@ -41,7 +41,7 @@ public class admin_UserList : System.Web.UI.Page
 
         pager.UrlFormat = "?page={0}";
         pager.NumberButton = 10;//显示数量
-        pager.RecordConnt = intRecordCount;
+        pager.RecordCount = intRecordCount;
     }     
     protected void gridview1_RowDeleting(object sender, GridViewDeleteEventArgs e)
     {
